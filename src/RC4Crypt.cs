@@ -24,7 +24,7 @@ using System.Text;
 	    int l_keyLength = prm_key.Length;
 
 	    for (int i=0; i<l_maxKey; i++){
-	        l_keyStream[i] = (int)prm_key[i % l_keyLength];
+	        l_keyStream[i] = prm_key[i % l_keyLength];
 	        l_state[i] = i;
 	    }
 
@@ -32,7 +32,7 @@ using System.Text;
 	    for (int i=0; i<l_maxKey; i++)
     	{
 	        m = ( m + l_state[i] + l_keyStream[i]) % l_maxKey;
-	        int temp = (int)l_state[i];
+	        int temp = l_state[i];
 	        l_state[i] = l_state[m];
 	        l_state[m] = temp;
 	    }
@@ -47,7 +47,7 @@ using System.Text;
     	{
 	        j = (j+1) % l_maxKey;
 	        k = (k+l_state[j]) % l_maxKey;
-	        int temp = (int)l_state[j];
+	        int temp = l_state[j];
 	        l_state[j] = l_state[k];
 	        l_state[k] = temp; 
 	        t = l_state[(l_state[j] + l_state[k])%l_maxKey];
@@ -55,7 +55,7 @@ using System.Text;
 	        l_results[i] = (byte)( prm_text[i] ^ t );
 	    }
 
-	    return (byte[])l_results;
+	    return l_results;
 
 	}
 
